@@ -43,7 +43,6 @@ namespace DataTranTool {
                     var tableName = (this.cmbExpTable.SelectedItem as TableName).Code;
                     var displayName = (this.cmbExpTable.SelectedItem as TableName).Name;
                     var bResult = exporter.Export(tableName, this.txtSaveToExcel.Text, out filledFile);
-                    rtxtExpMsg.Text = filledFile;
                     rtxtExpMsg.Text = string.Format("{0}\r\n{1} 导出{2}{3}!", filledFile, System.DateTime.Now.ToString("yyMMdd HH:mm:ss"), displayName, (bResult ? "成功" : "失败"));
                 } else { MessageBox.Show("请选择要导出的表."); }
             } else { MessageBox.Show("excel文件路径无效."); }
