@@ -23,16 +23,25 @@ namespace DataTranTests
         static string ConnStr => ConfigurationManager.ConnectionStrings["belnezo_centermonitoring"].ToString();
 
         readonly string path = Path.Combine(Path.GetTempPath(), $"datatran-{Guid.NewGuid():N}.xlsx");
-        readonly MainForm form = new MainForm();
+        MainForm form;
 
-        public JobTests()
+        /// <summary>the tool's window, shown on first use by a test of the window</summary>
+        MainForm Form
         {
-            form.Show();
+            get
+            {
+                if (form == null)
+                {
+                    form = new MainForm();
+                    form.Show();
+                }
+                return form;
+            }
         }
 
         public void Dispose()
         {
-            form.Dispose();
+            form?.Dispose();
             File.Delete(path);
         }
 
@@ -63,7 +72,7 @@ namespace DataTranTests
 
         T Find<T>(string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return (T)Form.Controls.Find(name, true).Single();
         }
 
         void SelectTable(string comboName, string code)
@@ -74,7 +83,7 @@ namespace DataTranTests
 
         void LoadSheetNames(string workbook)
         {
-            typeof(MainForm).GetMethod("LoadSheetNames", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { workbook });
+            typeof(MainForm).GetMethod("LoadSheetNames", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { workbook });
         }
 
         void SaveWorkbook(params object[] rows)
