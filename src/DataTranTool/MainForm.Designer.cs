@@ -34,8 +34,8 @@ namespace DataTranTool {
             this.cmbImpTable = new System.Windows.Forms.ComboBox();
             this.lblImpSheetName = new System.Windows.Forms.Label();
             this.cmbSheetName = new System.Windows.Forms.ComboBox();
-            this.cbCleanTable = new System.Windows.Forms.CheckBox();
-            this.cbIDAutoInc = new System.Windows.Forms.CheckBox();
+            this.cbCleanTableData = new System.Windows.Forms.CheckBox();
+            this.cbAutoIncID = new System.Windows.Forms.CheckBox();
             this.pnlTop.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -186,8 +186,8 @@ namespace DataTranTool {
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.cbIDAutoInc);
-            this.tabPage2.Controls.Add(this.cbCleanTable);
+            this.tabPage2.Controls.Add(this.cbAutoIncID);
+            this.tabPage2.Controls.Add(this.cbCleanTableData);
             this.tabPage2.Controls.Add(this.cmbSheetName);
             this.tabPage2.Controls.Add(this.lblImpSheetName);
             this.tabPage2.Controls.Add(this.btnSelectOpenFile);
@@ -314,27 +314,27 @@ namespace DataTranTool {
             this.cmbSheetName.TabIndex = 15;
             this.cmbSheetName.ValueMember = "Code";
             // 
-            // cbCleanTable
+            // cbCleanTableData
             // 
-            this.cbCleanTable.AccessibleDescription = "s";
-            this.cbCleanTable.AutoSize = true;
-            this.cbCleanTable.Location = new System.Drawing.Point(464, 103);
-            this.cbCleanTable.Name = "cbCleanTableData";
-            this.cbCleanTable.Size = new System.Drawing.Size(131, 24);
-            this.cbCleanTable.TabIndex = 16;
-            this.cbCleanTable.Text = "先清空数据";
-            this.cbCleanTable.UseVisualStyleBackColor = true;
+            this.cbCleanTableData.AccessibleDescription = "s";
+            this.cbCleanTableData.AutoSize = true;
+            this.cbCleanTableData.Location = new System.Drawing.Point(464, 103);
+            this.cbCleanTableData.Name = "cbCleanTableData";
+            this.cbCleanTableData.Size = new System.Drawing.Size(131, 24);
+            this.cbCleanTableData.TabIndex = 16;
+            this.cbCleanTableData.Text = "先清空数据";
+            this.cbCleanTableData.UseVisualStyleBackColor = true;
             // 
-            // cbIDAutoInc
+            // cbAutoIncID
             // 
-            this.cbIDAutoInc.AccessibleDescription = "";
-            this.cbIDAutoInc.AutoSize = true;
-            this.cbIDAutoInc.Location = new System.Drawing.Point(611, 103);
-            this.cbIDAutoInc.Name = "cbAutoIncID";
-            this.cbIDAutoInc.Size = new System.Drawing.Size(111, 24);
-            this.cbIDAutoInc.TabIndex = 17;
-            this.cbIDAutoInc.Text = "自动编号";
-            this.cbIDAutoInc.UseVisualStyleBackColor = true;
+            this.cbAutoIncID.AccessibleDescription = "";
+            this.cbAutoIncID.AutoSize = true;
+            this.cbAutoIncID.Location = new System.Drawing.Point(611, 103);
+            this.cbAutoIncID.Name = "cbAutoIncID";
+            this.cbAutoIncID.Size = new System.Drawing.Size(111, 24);
+            this.cbAutoIncID.TabIndex = 17;
+            this.cbAutoIncID.Text = "自动编号";
+            this.cbAutoIncID.UseVisualStyleBackColor = true;
             // 
             // MainForm
             // 
@@ -382,7 +382,7 @@ namespace DataTranTool {
         private System.Windows.Forms.Label lblImpTable;
         private System.Windows.Forms.ComboBox cmbImpTable;
         private System.Windows.Forms.ComboBox cmbSheetName;
-        private System.Windows.Forms.CheckBox cbCleanTable;
-        private System.Windows.Forms.CheckBox cbIDAutoInc;
+        private System.Windows.Forms.CheckBox cbCleanTableData;
+        private System.Windows.Forms.CheckBox cbAutoIncID;
     }
 }

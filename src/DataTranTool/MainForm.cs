@@ -75,7 +75,7 @@ namespace DataTranTool {
                     var sbError = new StringBuilder(1000);
                     var tableName = (this.cmbImpTable.SelectedItem as TableName).Code;
                     var sheetName = this.cmbSheetName.SelectedItem as string;
-                    var inserted = importer.Import(tableName, path, sheetName, this.cbCleanTable.Checked, this.cbIDAutoInc.Checked, sbError);
+                    var inserted = importer.Import(tableName, path, sheetName, this.cbCleanTableData.Checked, this.cbAutoIncID.Checked, sbError);
                     sbError.AppendLine(string.Format("{0} 成功导入了{1}行数据.", DateTime.Now.ToString("yyMMdd HH:mm:ss"), inserted));
                     this.rtxtImpMsg.Text = sbError.ToString();                    
                 } else { MessageBox.Show("请选择要导入的表."); }
