@@ -39,11 +39,11 @@ namespace DataTranTool {
             if (!string.IsNullOrEmpty(this.txtSaveToExcel.Text.Trim())) {
                 if (this.cmbExpTable.SelectedIndex >= 0) {
                     var exporter = new DataTranLib.Exporter(ConfigurationManager.ConnectionStrings["belnezo_centermonitoring"].ToString());
-                    var filledFile = "";
+                    var msg = "";
                     var tableName = (this.cmbExpTable.SelectedItem as TableName).Code;
                     var displayName = (this.cmbExpTable.SelectedItem as TableName).Name;
-                    var bResult = exporter.Export(tableName, this.txtSaveToExcel.Text, out filledFile);
-                    rtxtExpMsg.Text = string.Format("{0}\r\n{1} 导出{2}{3}!", filledFile, System.DateTime.Now.ToString("yyMMdd HH:mm:ss"), displayName, (bResult ? "成功" : "失败"));
+                    var bResult = exporter.Export(tableName, this.txtSaveToExcel.Text, out msg);
+                    rtxtExpMsg.Text = string.Format("{0}\r\n{1} 导出{2}{3}!", msg, System.DateTime.Now.ToString("yyMMdd HH:mm:ss"), displayName, (bResult ? "成功" : "失败"));
                 } else { MessageBox.Show("请选择要导出的表."); }
             } else { MessageBox.Show("excel文件路径无效."); }
         }
