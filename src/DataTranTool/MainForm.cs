@@ -17,7 +17,7 @@ namespace DataTranTool {
         private void LoadDBTables() {
             this.cmbExpTable.Items.Clear();
             this.cmbImpTable.Items.Clear();
-            ConfigurationManager.AppSettings["tables"].ToString().Split(',', ';').ToList().ForEach(s => {
+            ConfigurationManager.AppSettings["tables"].Split(',', ';').ToList().ForEach(s => {
                 if (s.Contains('=')) {
                     var tableName = new TableName { Code = s.Split('=')[0], Name = s.Split('=')[1] };
                     this.cmbExpTable.Items.Add(tableName);
